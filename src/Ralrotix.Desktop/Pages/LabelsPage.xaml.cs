@@ -1,0 +1,34 @@
+using System.Windows.Controls;
+using System.Windows.Input;
+using Ralrotix.Desktop.ViewModels;
+
+namespace Ralrotix.Desktop.Pages
+{
+    public partial class LabelsPage : UserControl
+    {
+        public LabelsPage()
+        {
+            InitializeComponent();
+            Loaded += (_, _) => FilterInput.Focus();
+        }
+
+        private LabelsViewModel? Vm => DataContext as LabelsViewModel;
+
+        private void Filter_PreviewKeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.Key == Key.Enter && Vm is { } vm)
+            {
+                e.Handled = true;
+                vm.AddFromSearch();
+                FilterInput.Focus();
+            }
+        }
+
+        private void Results_DoubleClick(object sender, MouseButtonEventArgs e)
+        {
+            var vm = Vm;
+            if (vm is not null && vm.AddCommand.CanExecute(null))
+                vm.AddCommand.Execute(null);
+        }
+    }
+}

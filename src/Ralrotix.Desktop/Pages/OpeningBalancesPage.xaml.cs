@@ -1,0 +1,19 @@
+using System.Windows;
+using System.Windows.Controls;
+using Ralrotix.Application.Common;
+using Ralrotix.Application.Inventory;
+using Ralrotix.Application.Parties;
+using Ralrotix.Desktop.ViewModels;
+using Ralrotix.Domain.Identity;
+using Microsoft.Win32;
+
+namespace Ralrotix.Desktop.Pages
+{
+    public partial class OpeningBalancesPage : UserControl
+    {
+        public OpeningBalancesPage()
+        {
+            InitializeComponent();
+        }
+    }
+}

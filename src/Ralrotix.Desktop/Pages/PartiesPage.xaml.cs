@@ -1,0 +1,13 @@
+using System.Windows.Controls;
+using Ralrotix.Desktop.ViewModels;
+
+namespace Ralrotix.Desktop.Pages
+{
+    public partial class PartiesPage : UserControl
+    {
+        public PartiesPage()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,25 @@
+using System.Windows;
+using System.Windows.Controls;
+using Ralrotix.Desktop.ViewModels;
+
+namespace Ralrotix.Desktop.Pages;
+
+public partial class UsersPage : UserControl
+{
+    public UsersPage()
+    {
+        InitializeComponent();
+    }
+
+    private async void Create_Click(object sender, RoutedEventArgs e)
+    {
+        if (DataContext is not UsersViewModel vm)
+            return;
+
+        if (await vm.CreateAsync(PasswordInput.Password, PasswordConfirmInput.Password))
+        {
+            PasswordInput.Clear();
+            PasswordConfirmInput.Clear();
+        }
+    }
+}
