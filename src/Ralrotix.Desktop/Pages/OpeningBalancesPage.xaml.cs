@@ -2,7 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using Ralrotix.Application.Common;
 using Ralrotix.Application.Inventory;
-using Ralrotix.Application.Parties;
 using Ralrotix.Desktop.ViewModels;
 using Ralrotix.Domain.Identity;
 using Microsoft.Win32;

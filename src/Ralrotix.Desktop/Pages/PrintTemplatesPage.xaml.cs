@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using Ralrotix.Application.Common;
-using Ralrotix.Application.Printing;
 using Ralrotix.Desktop.ViewModels;
 using Ralrotix.Domain.Identity;
 using Microsoft.Extensions.DependencyInjection;

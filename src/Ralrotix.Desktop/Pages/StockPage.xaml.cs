@@ -2,8 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using Ralrotix.Application.Common;
 using Ralrotix.Application.Inventory;
-using Ralrotix.Application.Printing;
-using Ralrotix.Application.Reports;
 using Ralrotix.Desktop.ViewModels;
 using Ralrotix.Domain.Identity;
 

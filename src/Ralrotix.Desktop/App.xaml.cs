@@ -1,0 +1,13 @@
+using System.Windows;
+using Ralrotix.Desktop.Infrastructure;
+
+namespace Ralrotix.Desktop;
+
+public partial class App : System.Windows.Application
+{
+    protected override void OnStartup(StartupEventArgs e)
+    {
+        base.OnStartup(e);
+        new MainWindow(Services.Build()).Show();
+    }
+}

@@ -1,0 +1,14 @@
+using Microsoft.Extensions.DependencyInjection;
+using Ralrotix.Application.Common;
+using Ralrotix.Application.Inventory;
+
+namespace Ralrotix.Desktop.Infrastructure;
+
+public static class Services
+{
+    public static ServiceProvider Build() => new ServiceCollection()
+        .AddSingleton<Store>()
+        .AddSingleton<ProductCatalog>()
+        .AddSingleton<Navigation>()
+        .BuildServiceProvider();
+}
