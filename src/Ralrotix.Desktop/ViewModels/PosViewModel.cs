@@ -1,0 +1,103 @@
+using System.Collections.ObjectModel;
+using CommunityToolkit.Mvvm.ComponentModel;
+using CommunityToolkit.Mvvm.Input;
+using Ralrotix.Application.Inventory;
+using Ralrotix.Application.Sales;
+using Ralrotix.Domain.Catalog;
+
+namespace Ralrotix.Desktop.ViewModels;
+
+public partial class PosViewModel : ObservableObject
+{
+    private readonly ProductCatalog catalog;
+    private readonly SalesService sales;
+    private readonly Stack<ProductLine[]> held = new();
+
+    public PosViewModel(ProductCatalog catalog, SalesService sales)
+    {
+        this.catalog = catalog;
+        this.sales = sales;
+        Lines.CollectionChanged += (_, _) =>
+        {
+            OnPropertyChanged(nameof(Total));
+            PayCashCommand.NotifyCanExecuteChanged();
+            PayCardCommand.NotifyCanExecuteChanged();
+            PayMixedCommand.NotifyCanExecuteChanged();
+        };
+    }
+
+    [ObservableProperty]
+    private string scan = "";
+
+    [ObservableProperty]
+    private string message = "";
+
+    public ObservableCollection<ProductLine> Lines { get; } = [];
+
+    public decimal Total => Lines.Sum(l => l.Amount + l.Vat);
+
+    public void SubmitScan()
+    {
+        if (string.IsNullOrWhiteSpace(Scan))
+            return;
+        if (catalog.Find(Scan.Trim()) is { } product)
+        {
+            Lines.AddOne(product);
+            Scan = "";
+        }
+        else
+            Message = $"الباركود {Scan} غير معروف";
+    }
+
+    [RelayCommand]
+    private void Qty()
+    {
+        if (!decimal.TryParse(Scan, out var quantity) || quantity <= 0)
+            Message = "أدخل كمية أكبر من صفر";
+        else if (Lines.Count == 0)
+            Message = "لا يوجد صنف لتغيير كميته";
+        else
+        {
+            Lines[^1] = Lines[^1] with { Quantity = quantity };
+            Scan = "";
+        }
+    }
+
+    [RelayCommand]
+    private void Hold()
+    {
+        if (Lines.Count > 0)
+        {
+            held.Push([.. Lines]);
+            Lines.Clear();
+        }
+        else if (held.TryPop(out var sale))
+            foreach (var line in sale)
+                Lines.Add(line);
+    }
+
+    [RelayCommand(CanExecute = nameof(HasLines))]
+    private void PayCash() => Pay(Total, 0);
+
+    [RelayCommand(CanExecute = nameof(HasLines))]
+    private void PayCard() => Pay(0, Total);
+
+    [RelayCommand(CanExecute = nameof(HasLines))]
+    private void PayMixed()
+    {
+        if (decimal.TryParse(Scan, out var cash) && cash > 0 && cash < Total)
+            Pay(cash, Total - cash);
+        else
+            Message = "المبلغ النقدي يجب أن يكون أكبر من صفر وأقل من الإجمالي";
+    }
+
+    private bool HasLines() => Lines.Count > 0;
+
+    private void Pay(decimal cash, decimal card)
+    {
+        var invoice = sales.Post(Lines, cash, card);
+        Lines.Clear();
+        Scan = "";
+        Message = $"تم حفظ الفاتورة رقم {invoice.Number}";
+    }
+}

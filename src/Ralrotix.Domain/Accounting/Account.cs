@@ -1,0 +1,3 @@
+namespace Ralrotix.Domain.Accounting;
+
+public record Account(string Code, string Name, string? Parent);

@@ -1,0 +1,20 @@
+using Microsoft.Extensions.DependencyInjection;
+using Ralrotix.Application.Common;
+using Ralrotix.Desktop.Infrastructure;
+using Ralrotix.Domain.Catalog;
+
+namespace Ralrotix.Tests;
+
+static class Shop
+{
+    public static ServiceProvider Open()
+    {
+        var services = Services.Build();
+        var products = services.GetRequiredService<Store>().Products;
+        products.Add(new Product { Barcode = "100", Name = "حليب", Price = 10 });
+        products.Add(new Product { Barcode = "200", Name = "تمر", Price = 20, VatRate = 0 });
+        return services;
+    }
+
+    public static T Make<T>(this IServiceProvider services, params object[] args) => ActivatorUtilities.CreateInstance<T>(services, args);
+}
