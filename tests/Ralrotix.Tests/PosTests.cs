@@ -25,9 +25,9 @@ public class PosTests
     [Fact]
     public void ASalePaidInCashIsInvoicedAndPosted()
     {
-        Scan("100");
-        Scan("100");
-        Scan("200");
+        Scan("628");
+        Scan("628");
+        Scan("6281");
         pos.Scan = "3";
         pos.QtyCommand.Execute(null);
         pos.PayCashCommand.Execute(null);
@@ -52,17 +52,17 @@ public class PosTests
     [Fact]
     public void HoldParksTheSaleAndBringsItBack()
     {
-        Scan("100");
+        Scan("628");
         pos.HoldCommand.Execute(null);
         Assert.Empty(pos.Lines);
         pos.HoldCommand.Execute(null);
-        Assert.Equal("100", Assert.Single(pos.Lines).Product.Barcode);
+        Assert.Equal("628", Assert.Single(pos.Lines).Product.Barcode);
     }
 
     [Fact]
     public void AMixedPaymentSplitsCashAndCardAndRefusesTheWholeTotal()
     {
-        Scan("100");
+        Scan("628");
         pos.Scan = "11.5";
         pos.PayMixedCommand.Execute(null);
         Assert.Empty(store.Invoices);

@@ -11,8 +11,8 @@ static class Shop
     {
         var services = Services.Build();
         var products = services.GetRequiredService<Store>().Products;
-        products.Add(new Product { Barcode = "100", Name = "حليب", Price = 10 });
-        products.Add(new Product { Barcode = "200", Name = "تمر", Price = 20, VatRate = 0 });
+        products.Add(new Product { Barcode = "628", Name = "حليب طازج", Price = 10 });
+        products.Add(new Product { Barcode = "6281", Name = "حليب بالتمر", Price = 20, VatRate = 0 });
         return services;
     }
 

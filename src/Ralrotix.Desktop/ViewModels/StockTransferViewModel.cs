@@ -1,0 +1,5 @@
+using Ralrotix.Application.Inventory;
+
+namespace Ralrotix.Desktop.ViewModels;
+
+public class StockTransferViewModel(ProductCatalog catalog) : ProductEntryViewModel(catalog);
