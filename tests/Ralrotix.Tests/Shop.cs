@@ -1,6 +1,7 @@
 using Microsoft.Extensions.DependencyInjection;
 using Ralrotix.Application.Common;
 using Ralrotix.Desktop.Infrastructure;
+using Ralrotix.Desktop.ViewModels;
 using Ralrotix.Domain.Catalog;
 
 namespace Ralrotix.Tests;
@@ -17,4 +18,12 @@ static class Shop
     }
 
     public static T Make<T>(this IServiceProvider services, params object[] args) => ActivatorUtilities.CreateInstance<T>(services, args);
+
+    public static void Sell(this IServiceProvider services, string barcode, bool card = false)
+    {
+        var pos = services.Make<PosViewModel>();
+        pos.Scan = barcode;
+        pos.SubmitScan();
+        (card ? pos.PayCardCommand : pos.PayCashCommand).Execute(null);
+    }
 }
