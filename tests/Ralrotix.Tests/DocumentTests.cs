@@ -1,5 +1,4 @@
 using Microsoft.Extensions.DependencyInjection;
-using Ralrotix.Desktop.Infrastructure;
 using Ralrotix.Desktop.ViewModels;
 
 namespace Ralrotix.Tests;
@@ -17,16 +16,15 @@ public class DocumentTests
     [Fact]
     public void OpeningADocumentShowsItsInvoiceInTheEditor()
     {
-        var opened = ("", (object?)null);
-        services.GetRequiredService<Navigation>().Opened += (page, context) => opened = (page, context);
+        var opened = services.Opened();
         var list = services.Make<DocumentListViewModel>();
         list.Open();
-        Assert.Equal("", opened.Item1);
+        Assert.Empty(opened);
 
         list.Selected = list.Items.Last();
         list.Open();
-        Assert.Equal("InvoiceEditorPage", opened.Item1);
-        var editor = Assert.IsType<InvoiceEditorViewModel>(opened.Item2);
+        Assert.Equal("InvoiceEditorPage", Assert.Single(opened).Page);
+        var editor = Assert.IsType<InvoiceEditorViewModel>(opened[0].Context);
         Assert.Equal((1, "628"), (editor.Number, Assert.Single(editor.Lines).Product.Barcode));
     }
 

@@ -19,6 +19,13 @@ static class Shop
 
     public static T Make<T>(this IServiceProvider services, params object[] args) => ActivatorUtilities.CreateInstance<T>(services, args);
 
+    public static List<(string Page, object Context)> Opened(this IServiceProvider services)
+    {
+        var opened = new List<(string, object)>();
+        services.GetRequiredService<Navigation>().Opened += (page, context) => opened.Add((page, context));
+        return opened;
+    }
+
     public static void Sell(this IServiceProvider services, string barcode, bool card = false)
     {
         var pos = services.Make<PosViewModel>();

@@ -12,6 +12,7 @@ public class Store
     public ObservableCollection<User> Users { get; } = [];
     public ObservableCollection<Invoice> Invoices { get; } = [];
     public ObservableCollection<JournalEntry> Journal { get; } = [];
+    public ObservableCollection<Reconciliation> Reconciliations { get; } = [];
 
     public IReadOnlyList<Account> Accounts { get; } =
     [
