@@ -1,5 +1,4 @@
 using System.Windows;
-using Ralrotix.Desktop.Infrastructure;
 
 namespace Ralrotix.Desktop;
 

@@ -1,9 +1,3 @@
-using System.Collections.ObjectModel;
-using Ralrotix.Domain.Accounting;
-using Ralrotix.Domain.Catalog;
-using Ralrotix.Domain.Identity;
-using Ralrotix.Domain.Sales;
-
 namespace Ralrotix.Application.Common;
 
 public class Store
@@ -13,6 +7,9 @@ public class Store
     public ObservableCollection<Invoice> Invoices { get; } = [];
     public ObservableCollection<JournalEntry> Journal { get; } = [];
     public ObservableCollection<Reconciliation> Reconciliations { get; } = [];
+    public ObservableCollection<PayrollRun> PayrollRuns { get; } = [];
+    public ObservableCollection<WorkOrder> WorkOrders { get; } = [];
+    public ObservableCollection<FsOrder> OpenOrders { get; } = [];
 
     public IReadOnlyList<Account> Accounts { get; } =
     [

@@ -1,5 +1,4 @@
 using Ralrotix.Application.Common;
-using Ralrotix.Domain.Catalog;
 
 namespace Ralrotix.Application.Inventory;
 

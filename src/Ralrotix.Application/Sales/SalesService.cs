@@ -1,7 +1,4 @@
 using Ralrotix.Application.Common;
-using Ralrotix.Domain.Accounting;
-using Ralrotix.Domain.Catalog;
-using Ralrotix.Domain.Sales;
 
 namespace Ralrotix.Application.Sales;
 
@@ -9,11 +6,11 @@ public class SalesService(Store store)
 {
     public Invoice Post(IEnumerable<ProductLine> lines, decimal cash, decimal card)
     {
-        var invoice = new Invoice { Number = store.Invoices.Count + 1, Date = DateTime.Now, Lines = lines.ToList(), Cash = cash, Card = card };
+        var invoice = new Invoice { Number = store.Invoices.Count + 1, Date = DateTime.Now, Lines = lines.ToList() };
         if (invoice.Lines.Count == 0)
-            throw new InvalidOperationException("لا توجد أصناف في الفاتورة");
+            throw new InvalidOperationException("لا توجد أصناف");
         if (cash + card != invoice.Total)
-            throw new InvalidOperationException("المبلغ المدفوع لا يساوي إجمالي الفاتورة");
+            throw new InvalidOperationException("المدفوع لا يساوي الإجمالي");
         store.Invoices.Add(invoice);
         JournalLine[] entryLines =
         [

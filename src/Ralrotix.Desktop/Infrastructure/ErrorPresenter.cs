@@ -4,5 +4,5 @@ namespace Ralrotix.Desktop.Infrastructure;
 
 public static class ErrorPresenter
 {
-    public static void Show(Exception ex) => MessageBox.Show(ex.Message, "خطأ", MessageBoxButton.OK, MessageBoxImage.Error);
+    public static void Show(Exception ex) => MessageBox.Show(ex.Message, "خطأ");
 }

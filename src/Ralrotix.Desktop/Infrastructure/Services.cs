@@ -1,7 +1,5 @@
 using Microsoft.Extensions.DependencyInjection;
-using Ralrotix.Application.Common;
-using Ralrotix.Application.Inventory;
-using Ralrotix.Application.Sales;
+using Ralrotix.Application.Tax;
 
 namespace Ralrotix.Desktop.Infrastructure;
 
@@ -11,6 +9,7 @@ public static class Services
         .AddSingleton<Store>()
         .AddSingleton<ProductCatalog>()
         .AddSingleton<SalesService>()
+        .AddSingleton<VatReturnService>()
         .AddSingleton<Navigation>()
         .BuildServiceProvider();
 }

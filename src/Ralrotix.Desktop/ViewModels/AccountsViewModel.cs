@@ -1,7 +1,3 @@
-using CommunityToolkit.Mvvm.ComponentModel;
-using Ralrotix.Application.Common;
-using Ralrotix.Domain.Accounting;
-
 namespace Ralrotix.Desktop.ViewModels;
 
 public class AccountNode(Store store, Account account)
@@ -19,6 +15,5 @@ public partial class AccountsViewModel(Store store) : ObservableObject
 {
     public List<AccountNode> Accounts { get; } = AccountNode.Nodes(store, null);
 
-    [ObservableProperty]
-    private AccountNode? selected;
+    [ObservableProperty] private AccountNode? selected;
 }

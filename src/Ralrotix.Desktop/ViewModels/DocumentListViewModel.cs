@@ -1,9 +1,3 @@
-using Ralrotix.Application.Common;
-using Ralrotix.Application.Inventory;
-using Ralrotix.Application.Sales;
-using Ralrotix.Desktop.Infrastructure;
-using Ralrotix.Domain.Sales;
-
 namespace Ralrotix.Desktop.ViewModels;
 
 public class DocumentRow(Invoice invoice)

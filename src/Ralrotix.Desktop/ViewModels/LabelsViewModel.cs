@@ -1,25 +1,15 @@
-using System.Collections.ObjectModel;
-using CommunityToolkit.Mvvm.ComponentModel;
-using CommunityToolkit.Mvvm.Input;
-using Ralrotix.Application.Inventory;
-using Ralrotix.Domain.Catalog;
-
 namespace Ralrotix.Desktop.ViewModels;
 
 public partial class LabelsViewModel(ProductCatalog catalog) : ObservableObject
 {
-    [ObservableProperty]
-    private string filter = "";
-
-    [ObservableProperty]
-    private IReadOnlyList<Product> results = [];
+    [ObservableProperty] private string filter = "";
+    [ObservableProperty] private IReadOnlyList<Product> results = [];
 
     [ObservableProperty]
     [NotifyCanExecuteChangedFor(nameof(AddCommand))]
     private Product? selectedResult;
 
-    [ObservableProperty]
-    private string message = "";
+    [ObservableProperty] private string message = "";
 
     public ObservableCollection<ProductLine> Labels { get; } = [];
 
@@ -30,7 +20,7 @@ public partial class LabelsViewModel(ProductCatalog catalog) : ObservableObject
         var product = catalog.Find(Filter.Trim()) ?? SelectedResult ?? (Results.Count == 1 ? Results[0] : null);
         if (product is null)
         {
-            Message = "لم يتم العثور على صنف";
+            Message = "صنف غير موجود";
             return;
         }
         Labels.AddOne(product);

@@ -1,12 +1,8 @@
-using CommunityToolkit.Mvvm.ComponentModel;
-using CommunityToolkit.Mvvm.Input;
-using Ralrotix.Desktop.Infrastructure;
-
 namespace Ralrotix.Desktop.ViewModels;
 
-public abstract partial class ListViewModel<T>(Navigation navigation, string page, IEnumerable<T> items) : ObservableObject where T : class
+public abstract partial class ListViewModel<T>(Navigation navigation, string page, ICollection<T> items) : ObservableObject where T : class
 {
-    public IEnumerable<T> Items { get; } = items;
+    public ICollection<T> Items { get; } = items;
 
     [ObservableProperty]
     [NotifyCanExecuteChangedFor(nameof(OpenCommand))]
@@ -17,6 +13,13 @@ public abstract partial class ListViewModel<T>(Navigation navigation, string pag
     {
         if (Selected is { } item)
             navigation.Open(page, Context(item));
+    }
+
+    protected void OpenNew(T item)
+    {
+        Items.Add(item);
+        Selected = item;
+        Open();
     }
 
     private bool CanOpen() => Selected is not null;

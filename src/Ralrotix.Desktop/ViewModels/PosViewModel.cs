@@ -1,36 +1,11 @@
-using System.Collections.ObjectModel;
-using CommunityToolkit.Mvvm.ComponentModel;
-using CommunityToolkit.Mvvm.Input;
-using Ralrotix.Application.Inventory;
-using Ralrotix.Application.Sales;
-using Ralrotix.Domain.Catalog;
-
 namespace Ralrotix.Desktop.ViewModels;
 
-public partial class PosViewModel : ObservableObject
+public partial class PosViewModel(ProductCatalog catalog, SalesService sales) : ObservableObject
 {
-    private readonly ProductCatalog catalog;
-    private readonly SalesService sales;
     private readonly Stack<ProductLine[]> held = new();
 
-    public PosViewModel(ProductCatalog catalog, SalesService sales)
-    {
-        this.catalog = catalog;
-        this.sales = sales;
-        Lines.CollectionChanged += (_, _) =>
-        {
-            OnPropertyChanged(nameof(Total));
-            PayCashCommand.NotifyCanExecuteChanged();
-            PayCardCommand.NotifyCanExecuteChanged();
-            PayMixedCommand.NotifyCanExecuteChanged();
-        };
-    }
-
-    [ObservableProperty]
-    private string scan = "";
-
-    [ObservableProperty]
-    private string message = "";
+    [ObservableProperty] private string scan = "";
+    [ObservableProperty] private string message = "";
 
     public ObservableCollection<ProductLine> Lines { get; } = [];
 
@@ -44,6 +19,7 @@ public partial class PosViewModel : ObservableObject
         {
             Lines.AddOne(product);
             Scan = "";
+            Changed();
         }
         else
             Message = $"الباركود {Scan} غير معروف";
@@ -53,13 +29,14 @@ public partial class PosViewModel : ObservableObject
     private void Qty()
     {
         if (!decimal.TryParse(Scan, out var quantity) || quantity <= 0)
-            Message = "أدخل كمية أكبر من صفر";
+            Message = "كمية غير صالحة";
         else if (Lines.Count == 0)
-            Message = "لا يوجد صنف لتغيير كميته";
+            Message = "لا يوجد صنف";
         else
         {
             Lines[^1] = Lines[^1] with { Quantity = quantity };
             Scan = "";
+            Changed();
         }
     }
 
@@ -74,6 +51,7 @@ public partial class PosViewModel : ObservableObject
         else if (held.TryPop(out var sale))
             foreach (var line in sale)
                 Lines.Add(line);
+        Changed();
     }
 
     [RelayCommand(CanExecute = nameof(HasLines))]
@@ -88,15 +66,24 @@ public partial class PosViewModel : ObservableObject
         if (decimal.TryParse(Scan, out var cash) && cash > 0 && cash < Total)
             Pay(cash, Total - cash);
         else
-            Message = "المبلغ النقدي يجب أن يكون أكبر من صفر وأقل من الإجمالي";
+            Message = "مبلغ نقدي غير صالح";
     }
 
     private bool HasLines() => Lines.Count > 0;
+
+    private void Changed()
+    {
+        OnPropertyChanged(nameof(Total));
+        PayCashCommand.NotifyCanExecuteChanged();
+        PayCardCommand.NotifyCanExecuteChanged();
+        PayMixedCommand.NotifyCanExecuteChanged();
+    }
 
     private void Pay(decimal cash, decimal card)
     {
         var invoice = sales.Post(Lines, cash, card);
         Lines.Clear();
+        Changed();
         Scan = "";
         Message = $"تم حفظ الفاتورة رقم {invoice.Number}";
     }

@@ -1,8 +1,3 @@
-using System.Collections.ObjectModel;
-using CommunityToolkit.Mvvm.ComponentModel;
-using Ralrotix.Application.Inventory;
-using Ralrotix.Domain.Catalog;
-
 namespace Ralrotix.Desktop.ViewModels;
 
 public record ProductSuggestion(Product Product)
@@ -10,27 +5,16 @@ public record ProductSuggestion(Product Product)
     public override string ToString() => $"{Product.Barcode}  {Product.Name}  {Product.Price:N2}";
 }
 
-public abstract partial class ProductEntryViewModel(ProductCatalog catalog) : ObservableObject
+public abstract partial class ProductEntryViewModel(ProductCatalog catalog, IEnumerable<ProductLine> lines) : ObservableObject
 {
-    [ObservableProperty]
-    private string scan = "";
+    [ObservableProperty] private string scan = "";
+    [ObservableProperty] private List<ProductSuggestion> suggestions = [];
+    [ObservableProperty] private ProductSuggestion? selectedSuggestion;
+    [ObservableProperty] private bool isSuggestionsOpen;
+    [ObservableProperty] private ProductLine? selectedLine;
+    [ObservableProperty] private string message = "";
 
-    [ObservableProperty]
-    private List<ProductSuggestion> suggestions = [];
-
-    [ObservableProperty]
-    private ProductSuggestion? selectedSuggestion;
-
-    [ObservableProperty]
-    private bool isSuggestionsOpen;
-
-    [ObservableProperty]
-    private ProductLine? selectedLine;
-
-    [ObservableProperty]
-    private string message = "";
-
-    public ObservableCollection<ProductLine> Lines { get; } = [];
+    public ObservableCollection<ProductLine> Lines { get; } = new(lines);
 
     partial void OnScanChanged(string value)
     {
@@ -43,7 +27,7 @@ public abstract partial class ProductEntryViewModel(ProductCatalog catalog) : Ob
     {
         if (Suggestions.Count == 0)
             return;
-        var index = SelectedSuggestion is null ? -1 : Suggestions.IndexOf(SelectedSuggestion);
+        var index = Suggestions.IndexOf(SelectedSuggestion!);
         SelectedSuggestion = Suggestions[Math.Clamp(index + delta, 0, Suggestions.Count - 1)];
         IsSuggestionsOpen = true;
     }
@@ -58,7 +42,7 @@ public abstract partial class ProductEntryViewModel(ProductCatalog catalog) : Ob
             ? selected.Product
             : catalog.Find(Scan.Trim()) ?? (Suggestions.Count == 1 ? Suggestions[0].Product : null);
         if (product is null)
-            Message = "لم يتم العثور على صنف";
+            Message = "صنف غير موجود";
         else
             Add(product);
     }
@@ -67,6 +51,10 @@ public abstract partial class ProductEntryViewModel(ProductCatalog catalog) : Ob
     {
         SelectedLine = Lines.AddOne(product);
         Scan = "";
-        IsSuggestionsOpen = false;
+        OnAdded();
+    }
+
+    protected virtual void OnAdded()
+    {
     }
 }

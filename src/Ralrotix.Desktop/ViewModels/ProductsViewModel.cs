@@ -1,7 +1,3 @@
-using System.Collections.ObjectModel;
-using Ralrotix.Application.Common;
-using Ralrotix.Domain.Catalog;
-
 namespace Ralrotix.Desktop.ViewModels;
 
 public class ProductsViewModel(Store store)

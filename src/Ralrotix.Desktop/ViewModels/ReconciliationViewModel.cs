@@ -1,8 +1,3 @@
-using CommunityToolkit.Mvvm.ComponentModel;
-using CommunityToolkit.Mvvm.Input;
-using Ralrotix.Application.Common;
-using Ralrotix.Domain.Accounting;
-
 namespace Ralrotix.Desktop.ViewModels;
 
 public class BookLineRow(JournalEntry entry, JournalLine line)
@@ -14,51 +9,38 @@ public class BookLineRow(JournalEntry entry, JournalLine line)
     public decimal Amount => line.Debit - line.Credit;
 }
 
-public partial class ReconciliationViewModel : ObservableObject
+public partial class ReconciliationViewModel(Store store, Reconciliation? reconciliation = null) : ObservableObject
 {
-    private readonly Store store;
-    private readonly decimal clearedBefore;
-    private Reconciliation? saved;
-    private IReadOnlyList<BookLineRow> selectedBooks = [];
+    private readonly List<JournalLine> before = store.Reconciliations.TakeWhile(r => r != reconciliation).SelectMany(r => r.Cleared).ToList();
+    private Reconciliation? saved = reconciliation;
 
-    public ReconciliationViewModel(Store store, Reconciliation? reconciliation = null)
-    {
-        this.store = store;
-        saved = reconciliation;
-        statementBalance = reconciliation?.StatementBalance ?? 0;
-        var before = store.Reconciliations.TakeWhile(r => r != reconciliation).SelectMany(r => r.Cleared).ToList();
-        clearedBefore = before.Sum(l => l.Debit - l.Credit);
-        BookLines = store.Journal
-            .SelectMany(e => e.Lines.Where(l => l.Account == "102" && (reconciliation?.Cleared.Contains(l) ?? !before.Contains(l))).Select(l => new BookLineRow(e, l)))
-            .ToList();
-    }
-
-    public List<BookLineRow> BookLines { get; }
+    public List<BookLineRow> BookLines { get; } = store.Journal
+        .SelectMany(e => e.Lines.Where(l => l.Account == "102" && (reconciliation?.Cleared.Contains(l) ?? !store.Reconciliations.Any(r => r.Cleared.Contains(l)))).Select(l => new BookLineRow(e, l)))
+        .ToList();
 
     [ObservableProperty]
     [NotifyPropertyChangedFor(nameof(Difference))]
     [NotifyCanExecuteChangedFor(nameof(SaveCommand))]
-    private decimal statementBalance;
+    private decimal statementBalance = reconciliation?.StatementBalance ?? 0;
 
-    public decimal SelectedTotal => selectedBooks.Sum(r => r.Amount);
+    [ObservableProperty]
+    [NotifyPropertyChangedFor(nameof(SelectedTotal), nameof(Difference))]
+    [NotifyCanExecuteChangedFor(nameof(SaveCommand))]
+    private IReadOnlyList<BookLineRow> selectedBooks = [];
 
-    public decimal Difference => StatementBalance - clearedBefore - SelectedTotal;
+    public decimal SelectedTotal => SelectedBooks.Sum(r => r.Amount);
 
-    public void SetSelectedBooks(IReadOnlyList<BookLineRow> rows)
-    {
-        selectedBooks = rows;
-        OnPropertyChanged(nameof(SelectedTotal));
-        OnPropertyChanged(nameof(Difference));
-        SaveCommand.NotifyCanExecuteChanged();
-    }
+    public decimal Difference => StatementBalance - before.Sum(l => l.Debit - l.Credit) - SelectedTotal;
+
+    public void SetSelectedBooks(IReadOnlyList<BookLineRow> rows) => SelectedBooks = rows;
 
     [RelayCommand(CanExecute = nameof(CanSave))]
     private void Save()
     {
-        saved = new Reconciliation { Date = DateTime.Today, StatementBalance = StatementBalance, Cleared = selectedBooks.Select(r => r.Line).ToList() };
+        saved = new Reconciliation { Date = DateTime.Today, StatementBalance = StatementBalance, Cleared = SelectedBooks.Select(r => r.Line).ToList() };
         store.Reconciliations.Add(saved);
         SaveCommand.NotifyCanExecuteChanged();
     }
 
-    private bool CanSave() => saved is null && selectedBooks.Count > 0 && Difference == 0;
+    private bool CanSave() => saved is null && SelectedBooks.Count > 0 && Difference == 0;
 }

@@ -1,7 +1,3 @@
-using Ralrotix.Application.Common;
-using Ralrotix.Desktop.Infrastructure;
-using Ralrotix.Domain.Accounting;
-
 namespace Ralrotix.Desktop.ViewModels;
 
 public class ReconciliationsViewModel(Store store, Navigation navigation)

@@ -1,29 +1,13 @@
-using CommunityToolkit.Mvvm.ComponentModel;
-using CommunityToolkit.Mvvm.Input;
-using Ralrotix.Application.Common;
-using Ralrotix.Domain.Sales;
-
 namespace Ralrotix.Desktop.ViewModels;
 
 public partial class ReturnEditorViewModel(Store store) : ObservableObject
 {
-    [ObservableProperty]
-    private string invoiceNumber = "";
-
-    [ObservableProperty]
-    private Invoice? invoice;
-
-    [ObservableProperty]
-    private string message = "";
-
-    [ObservableProperty]
-    private bool isBrowsing;
-
-    [ObservableProperty]
-    private List<DocumentRow> invoices = [];
-
-    [ObservableProperty]
-    private DocumentRow? chosen;
+    [ObservableProperty] private string invoiceNumber = "";
+    [ObservableProperty] private Invoice? invoice;
+    [ObservableProperty] private string message = "";
+    [ObservableProperty] private bool isBrowsing;
+    [ObservableProperty] private List<DocumentRow> invoices = [];
+    [ObservableProperty] private DocumentRow? chosen;
 
     public Task FindAsync()
     {

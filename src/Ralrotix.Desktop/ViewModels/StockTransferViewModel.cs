@@ -1,5 +1,3 @@
-using Ralrotix.Application.Inventory;
-
 namespace Ralrotix.Desktop.ViewModels;
 
-public class StockTransferViewModel(ProductCatalog catalog) : ProductEntryViewModel(catalog);
+public class StockTransferViewModel(ProductCatalog catalog) : ProductEntryViewModel(catalog, []);

@@ -4,12 +4,12 @@ public static class ProductLines
 {
     public static ProductLine AddOne(this IList<ProductLine> lines, Product product)
     {
-        var i = lines.ToList().FindIndex(l => l.Product == product);
-        var line = i < 0 ? new ProductLine(product, 1, product.Price) : lines[i] with { Quantity = lines[i].Quantity + 1 };
-        if (i < 0)
+        var old = lines.FirstOrDefault(l => l.Product == product);
+        var line = old is null ? new ProductLine(product, 1, product.Price) : old with { Quantity = old.Quantity + 1 };
+        if (old is null)
             lines.Add(line);
         else
-            lines[i] = line;
+            lines[lines.IndexOf(old)] = line;
         return line;
     }
 }

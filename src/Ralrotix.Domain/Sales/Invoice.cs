@@ -1,5 +1,3 @@
-using Ralrotix.Domain.Catalog;
-
 namespace Ralrotix.Domain.Sales;
 
 public class Invoice
@@ -7,8 +5,6 @@ public class Invoice
     public int Number { get; init; }
     public DateTime Date { get; init; }
     public IReadOnlyList<ProductLine> Lines { get; init; } = [];
-    public decimal Cash { get; init; }
-    public decimal Card { get; init; }
     public decimal Net => Lines.Sum(l => l.Amount);
     public decimal Vat => Lines.Sum(l => l.Vat);
     public decimal Total => Net + Vat;
