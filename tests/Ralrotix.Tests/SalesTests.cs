@@ -72,11 +72,7 @@ public class SalesTests
         editor.Scan = "tea";
         editor.AddScanned();
         Assert.Equal("628", Assert.Single(editor.Lines).Product.Barcode);
-    }
 
-    [Fact]
-    public void ClickingASuggestionAddsItToTheTransfer()
-    {
         var transfer = services.Make<StockTransferViewModel>();
         transfer.Scan = "milk";
         transfer.AddSuggestion(transfer.Suggestions[1]);

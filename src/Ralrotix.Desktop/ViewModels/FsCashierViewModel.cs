@@ -35,6 +35,7 @@ public partial class FsCashierViewModel(Store store, ProductCatalog catalog, Sal
         Order = value;
         Table = value.Table;
         IsOpenOrdersShown = false;
+        ChosenOrder = null;
     }
 
     [RelayCommand(CanExecute = nameof(CanAdd))]
