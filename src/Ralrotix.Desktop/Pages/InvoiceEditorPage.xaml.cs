@@ -91,7 +91,7 @@ public partial class InvoiceEditorPage : UserControl
     {
         while (d is not null && d is not T)
         {
-            d = d is System.Windows.Media.Visual or System.Windows.Media.Media3D.Visual3D
+            d = d is Visual or System.Windows.Media.Media3D.Visual3D
                 ? VisualTreeHelper.GetParent(d)
                 : LogicalTreeHelper.GetParent(d);
         }
